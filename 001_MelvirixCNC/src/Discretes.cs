@@ -1,0 +1,6 @@
+namespace Melvirix.CNC
+{
+    public class Discretes
+    {
+    }
+}

@@ -1,0 +1,110 @@
+using System;
+
+namespace Melvirix.CNC {
+	public class ServoParameters {
+		Servo Servo { get; set; }
+
+		internal ServoParameters(Servo servo) {
+			Servo = servo;
+		}
+
+		/// <summary>
+		/// Gets or sets (with Update Flag) a Servo parameter
+		/// </summary>
+		/// <param name="index">Index: Valid values 1 to 256</param>
+		public short this[int index] {
+			get {
+				if (index < 1 || index > 256) 
+					throw new ArgumentOutOfRangeException();
+
+				int axisCode = 1 << 
+					Servo.Axis.AxisNumber;
+
+				return Servo.Axis.Host.ReadParameterShort(Section.MPRM_SV,
+					index,
+					axisCode
+					);
+			}
+			set {
+				if (index < 1 || index > 256)
+					throw new ArgumentOutOfRangeException();
+
+				int axisCode = 1 << 
+					Servo.Axis.AxisNumber;
+
+				Servo.Axis.Host.WriteParameterShort(Section.MPRM_SV, 
+					index,
+					axisCode,
+					value, true);
+
+			}
+
+		}
+	}
+
+	public class ExecutionInfo {
+		internal ExecutionInfo(NCMachine host, int subsectionStart, bool supportsPercent) {
+			Host = host;
+			m_subsectionStart = subsectionStart;
+			m_supportPercent = supportsPercent;
+		}
+		NCMachine Host { get; set; }
+
+		int  m_subsectionStart;
+		bool m_supportPercent;
+
+		/// <summary>
+		/// Path to the currently executing program
+		/// </summary>
+		public string Program {
+			get {
+				string path = Host.ReadParameterString(
+					Section.PRG_EXEC_STAT,
+					m_subsectionStart);
+				return path;
+			}
+		}
+
+		/// <summary>
+		/// Currently executing code block (sequence)
+		/// </summary>
+		public string Sequence {
+			get {
+				string seq = Host.ReadParameterString(
+					Section.PRG_EXEC_STAT,
+					m_subsectionStart + 1);
+				return seq;
+			}
+		}
+
+		/// <summary>
+		/// Currently executing G-Code word (block)
+		/// </summary>
+		public string Block {
+			get {
+				string block = Host.ReadParameterString(
+					Section.PRG_EXEC_STAT,
+					m_subsectionStart + 2);
+				return block;
+			}
+		}
+
+		/// <summary>
+		/// Percent complete of the currently executing program.
+		/// </summary>
+		public int PercentComplete {
+			get {
+				if (m_supportPercent) {
+					int perc = Host.ReadParameterInt(
+						Section.PRG_EXEC_STAT,
+						m_subsectionStart + 4);
+					return perc;
+				} else {
+					return 100;
+				}
+				
+			}
+		}
+
+	}
+}

@@ -1,0 +1,215 @@
+/*
+ * Holds the selected machine number and a cache of open machine connections, and wraps the library
+ * calls the views need. Every accessor resolves the current number through GetMachine, which opens
+ * a connection once per number and reuses it afterwards. Changing CurrentNC raises NCChanged so
+ * views can refresh. A failed connection is reported in a message box and yields null, which most
+ * accessors turn into null or "[unknown]".
+ */
+using System;
+using System.Collections.Generic;
+using Melvirix.CNC;
+
+
+namespace NCSuite.Presenters
+{
+    internal class NCPresenter
+    {
+        public event EventHandler NCChanged;
+        /// <summary>
+        /// Cache of connections keyed by machine number; an entry is added only after a successful
+        /// connect and is never removed.
+        /// </summary>
+        Dictionary<int, NCMachine> m_machines = new Dictionary<int, NCMachine>();
+        int m_nc = 0;
+
+
+        public int CurrentNC
+        {
+            get
+            {
+                return m_nc;
+            }
+            set
+            {
+                m_nc = value;
+                // The event fires on every assignment, even when the number is unchanged.
+                if (NCChanged != null)
+                    NCChanged(this, EventArgs.Empty);
+            }
+        }
+
+        public string GetParameterValue(Section section, ParameterTables.SubsectionInfo info, int axis)
+        {
+            NCMachine nc = GetMachine(CurrentNC);
+            double value = nc.Feedrates.ManualRate;
+            // The library takes the system argument as an int: 1 when the subsection needs a
+            // system number, and 0 otherwise.
+            int system = (info.SystemRequired) ? 1 : 0;
+
+            try
+            {
+                // The subsection's declared data type selects the typed read. Any exception from
+                // the read becomes the text "[read error]" and is not passed on.
+                switch (info.DataType)
+                {
+                    case NCDataType.Byte:
+                        return nc.ReadParameterByte(section, info.SubsectionNumber, axis, system).ToString();
+                    case NCDataType.Short:
+                        return nc.ReadParameterShort(section, info.SubsectionNumber, axis, system).ToString();
+                    case NCDataType.Int:
+                        return nc.ReadParameterInt(section, info.SubsectionNumber, axis, system).ToString();
+                    case NCDataType.Double:
+                        return nc.ReadParameterDouble(section, info.SubsectionNumber, axis, system).ToString();
+                    case NCDataType.String:
+                        return nc.ReadParameterString(section, info.SubsectionNumber, axis, system);
+                    default:
+                        return "[unsupported type]";
+                }
+            }
+            catch
+            {
+                return "[read error]";
+            }
+
+        }
+
+        public void ActivatePLC(bool activate)
+        {
+            NCMachine nc = GetMachine(CurrentNC);
+            nc.ActivatePLC(activate);
+        }
+
+        /// <summary>
+        /// Support is tested by requesting the drive list; any exception from the library gives
+        /// false.
+        /// </summary>
+        public bool IsAPISupported
+        {
+            get
+            {
+                try
+                {
+                    string[] drives = NCMachine.GetDriveList();
+                } catch
+                {
+                    return false;
+                }
+                return true;
+            }
+        }
+
+        internal NCMachine GetMachine()
+        {
+            return GetMachine(CurrentNC);
+        }
+
+        NCMachine GetMachine(int nc)
+        {
+            NCMachine machine;
+            if (m_machines.ContainsKey(nc))
+            {
+                return m_machines[nc];
+            }
+            // A failed connection is not cached, so the next call for the same number tries again
+            // and shows the message again.
+            try
+            {
+                machine = new NCMachine(nc);
+            }
+            catch (Exception ex)
+            {
+                System.Windows.Forms.MessageBox.Show("Unable to connect to NC machine:\r\n" + ex.Message);
+                return null;
+            }
+            m_machines.Add(nc, machine);
+            return machine;
+        }
+
+        public string[] GetDrives()
+        {
+            return NCMachine.GetDriveList();
+        }
+
+        public AxisCollection GetAxes()
+        {
+            NCMachine nc = GetMachine(CurrentNC);
+            if (nc == null)
+                return null;
+            return nc.Axes;
+        }
+
+        public AlarmMessage[] GetAlarms()
+        {
+            NCMachine nc = GetMachine(CurrentNC);
+            if (nc == null)
+                return null;
+            return nc.GetAlarms();
+        }
+
+        public VersionInfo GetVersionInfo()
+        {
+            NCMachine nc = GetMachine(CurrentNC);
+            if (nc == null)
+                return null;
+            return nc.GetVersionInfo();
+        }
+
+        public string RunMode
+        {
+            get
+            {
+                NCMachine nc = GetMachine(CurrentNC);
+                if (nc == null)
+                    return "[unknown]";
+                return nc.Operation.RunMode.ToString();
+            }
+
+        }
+        public string RunStatus
+        {
+            get
+            {
+                NCMachine nc = GetMachine(CurrentNC);
+                if (nc == null)
+                    return "[unknown]";
+                return nc.Operation.RunStatus.ToString();
+            }
+
+        }
+
+        public string[] GetSubsectionNames(Section section)
+        {
+            // Builds a type name from the section's enum name, so a section value named X becomes
+            // "XSubSection", and returns that enum's member names.
+            string subsectionName = section.ToString() + "SubSection";
+            string[] names = Enum.GetNames(Type.GetType(subsectionName));
+            return names;
+        }
+
+        public Dictionary<int, double> GetSystemVariables(int startIndex, int endIndex)
+        {
+            NCMachine nc = GetMachine(CurrentNC);
+            Dictionary<int, double> dict = new Dictionary<int, double>();
+            // The range includes both ends: 100 to 102 reads three variables, and a start above
+            // the end returns an empty dictionary. Each index is read from the controller
+            // separately, and keys cannot repeat because i only increases.
+            for (int i = startIndex; i <= endIndex; i++)
+            {
+                double value = nc.Variables.System[i];
+                dict.Add(i, value);
+            }
+            return dict;
+            
+        }
+
+        public void SetSystemVariable(int index, double value)
+        {
+            NCMachine nc = GetMachine(CurrentNC);
+            // Writes directly to the controller's system variable at that index; this method does
+            // no range check.
+            nc.Variables.System[index] = value;
+        }
+
+
+    }
+}
