@@ -27,7 +27,7 @@ namespace Melvirix.CNC
 		internal AlarmMessage(WALARMMSG msg)
 		{
 			this.System = msg.lSystem;
-			Severity = (msg.lAlarmType & M_ALM_WARNING) != 0 ? AlarmSeverity.Warn : AlarmSeverity.Error;
+			Severity = (msg.lAlarmType & M_ALM_WARNING) != 0 ? AlarmSeverity.Warning : AlarmSeverity.Error;
             AlarmType = (AlarmType)(msg.lAlarmType & 0x7FFFFFFF);
 			if (msg.lpszBuff != IntPtr.Zero)
 			{

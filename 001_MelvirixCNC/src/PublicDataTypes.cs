@@ -83,7 +83,8 @@ namespace Melvirix.CNC
         NC = 0x100,      ///< NC alarm
         StopCode = 0x200,      ///< Stop code
         PLC = 0x300,    ///< PLC alarm
-        Operator = 0x400      ///< Operator alarm
+        Operator = 0x400,      ///< Operator alarm
+        ALLException = 0x500      ///< All alarm types
     }
 
     /// <summary>
@@ -92,11 +93,23 @@ namespace Melvirix.CNC
     public enum NCDataType
     {
         /// <summary>
-        /// Numbering starts at 1, so default(NCDataType), which is 0, matches neither member and
+        /// Numbering starts at 1, so default(NCDataType), which is 0, matches no member and
         /// must not be passed where a real selector is expected.
         /// </summary>
         NC = 1,
         PLC = 2,
+        /// <summary>
+        /// Native data type codes of melGetData, melSetData, melFSReadFile and
+        /// melGetCurrentAlarmMsg.
+        /// </summary>
+        T_CHAR = 0x101,
+        T_SHORT = 0x102,
+        T_LONG = 0x103,
+        T_DOUBLE = 0x104,
+        T_STR = 0x105,
+        T_WSTR = 0x106,
+        T_BUFF = 0x107,
+        T_WALARMMSG = 0x108,
     }
 
     /// <summary>

@@ -20,7 +20,7 @@ namespace Melvirix.CNC
             }
 
             byte data = Host.ReadParameterByte(section, ParameterTables.AXISPRM_SubSection.CCW.SubsectionNumber, 1 << AxisNumber);
-            Direction = data == 0 ? RotaryDirection.Positive : RotaryDirection.Negative;
+            Direction = data == 0 ? RotaryDirection.Clockwise : RotaryDirection.CounterClockwise;
 
 
         }

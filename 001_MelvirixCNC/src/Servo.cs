@@ -53,7 +53,7 @@ public ServoParameters Parameters { get; private set; }
 internal Servo(Axis axis)
 {
 Axis = axis;
-Section = Axis.IsPLCAxis ? Section.SVCSUM_PLC : Section.SVCSUM_NC;
+Section = Axis.IsPLCAxis ? Section.MON_SV_PLC : Section.MON_SV;
 Errors = new Errors(Axis.Host, Axis.System, Section, ParameterTables.MON_SV_SubSection.MSV_ALARM1.SubsectionNumber, Axis.AxisNumber);
 Parameters = new ServoParameters(this);
 // Initialize values that will not change over time

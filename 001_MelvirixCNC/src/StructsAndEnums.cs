@@ -1,35 +1,6 @@
 using System.Runtime.InteropServices;
 
 namespace Melvirix.CNC {
-	/// <summary>
-	/// Used to store the result from BIGetBlockNumber call from dll.
-	/// </summary>
-	[StructLayout(LayoutKind.Sequential)]
-	internal struct GETPRGBLOCK {
-		/// <summary>
-		/// Current block number. Set to 0 if not running.
-		/// </summary>
-		public BlockNumber lCurrentBlockNum;
-		/// <summary>
-		/// Length of string to read.
-		/// </summary>
-		public int lPrgDataSize;
-		/// <summary>
-		/// Returned  block string.
-		/// </summary>
-		public string lpszPrgData;
-
-		/// <summary>
-		/// Constructor
-		/// </summary>
-		/// <param name="stringLength">Length of string to read.</param>
-		public GETPRGBLOCK(int stringLength) {
-			this.lCurrentBlockNum = BlockNumber.NotInOperation;
-			this.lPrgDataSize = stringLength;
-			this.lpszPrgData = new string(' ', this.lPrgDataSize);
-		}
-	}
-
 	// Structure for auto formatting the string
 	[StructLayout(LayoutKind.Sequential)]
 	internal struct StringData {
