@@ -11,6 +11,7 @@ namespace Melvirix.CNC {
 			m_system = system;
 			m_section = section;
 			m_subsectionOffset = subsectionOffset;
+			m_axis = m_axisOrSpindle;
 		}
 
 		NCMachine	Host { get; set; }

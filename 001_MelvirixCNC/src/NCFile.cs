@@ -175,7 +175,7 @@ namespace Melvirix.CNC
             switch (mode)
             {
                 case FileMode.Open:
-                    ReturnStatus = NativeMethods.melFSOpenFile(machine.InstanceNumber, NCAddress, ConvertedPath, NCFileMode.RDONLY, 0, out FileDes);
+                    ReturnStatus = NativeMethods.melFSOpenFile(machine.InstanceNumber, NCAddress, ConvertedPath, NCMode, 0, out FileDes);
                     break;
 
                 case FileMode.Create:

@@ -331,7 +331,8 @@ namespace Melvirix.CNC
         
         public void WriteParameterString(Section section, int subsection, string value, bool forceWrite)
         {
-            byte[] data = new byte[8];
+            // Laid out as the native {int Length; pointer} struct: the pointer sits at IntPtr.Size.
+            byte[] data = new byte[2 * IntPtr.Size];
 
             // add a trailing NULL if it's missing
             value = value + '\0';
@@ -341,7 +342,7 @@ namespace Melvirix.CNC
             try
             {
                 Buffer.BlockCopy(BitConverter.GetBytes(value.Length), 0, data, 0, sizeof(int));
-                Buffer.BlockCopy(BitConverter.GetBytes(pinnedVal.AddrOfPinnedObject().ToInt32()), 0, data, 4, sizeof(int));
+                Buffer.BlockCopy(BitConverter.GetBytes(pinnedVal.AddrOfPinnedObject().ToInt64()), 0, data, IntPtr.Size, IntPtr.Size);
 
                 UInt32 machAddress = MachineAddress;
                 if (forceWrite)

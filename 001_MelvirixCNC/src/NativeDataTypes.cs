@@ -82,22 +82,19 @@ namespace Melvirix.CNC
     /// <summary>
     /// Device address data
     /// </summary>
-    [StructLayout(LayoutKind.Explicit, Size = 36)]
+    [StructLayout(LayoutKind.Sequential, Size = 36)]
     internal struct MELDEVICEDATA
     {
         /// <summary>
-        /// Explicit offsets fix the layout at 36 bytes: an int at 0, a 16-byte string at 4, an int
-        /// at 20 and 12 bytes at 24. With the default ANSI struct marshalling each ByValTStr
-        /// character takes one byte, which is why Port sits at 4 + 16 = 20.
+        /// The marshalled layout is 36 bytes: an int at 0, a 16-byte string at 4, an int at 20
+        /// and 12 bytes at 24. With the default ANSI struct marshalling each ByValTStr character
+        /// takes one byte, which is why Port sits at 4 + 16 = 20. The layout is sequential, not
+        /// explicit, since a 64-bit runtime refuses a string reference at offset 4.
         /// </summary>
-        [FieldOffset(0)]
         public int dwDeviceType;
-        [FieldOffset(4)]
         [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 16)]
         public string IPAddr;
-        [FieldOffset(20)]
         public int Port;
-        [FieldOffset(24)]
         [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 12)]
         public string Dummy;
     }

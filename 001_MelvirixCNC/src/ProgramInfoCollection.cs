@@ -116,6 +116,7 @@ namespace Melvirix.CNC
             if (existing != null) throw new System.IO.IOException("File name already exists");
 
             NCFile.WriteAllText(Host, @"\PRG\USER\" + fileName, gCode);
+            this.Refresh();
         }
 	}
 }
