@@ -68,18 +68,18 @@ namespace Melvirix.CNC {
 			this.Host = host;
 			this.SpindleNumber = spindleNumber;
 			this.UnitType = this.Host.ReadParameterString(Section.MON_SP,
-									  ParameterTables.MSP_SubSection.UNIT_TYP.SubsectionNumber,
+									  ParameterTables.MON_SP_SubSection.UNIT_TYP.SubsectionNumber,
 									  1 << this.SpindleNumber);
 
 			this.SerialNumber = this.Host.ReadParameterString(Section.MON_SP,
-									  ParameterTables.MSP_SubSection.UNIT_NO.SubsectionNumber,
+									  ParameterTables.MON_SP_SubSection.UNIT_NO.SubsectionNumber,
 									  1 << this.SpindleNumber);
 
 			this.SoftwareVersion = this.Host.ReadParameterString(Section.MON_SP,
-									  ParameterTables.MSP_SubSection.SW_VER.SubsectionNumber,
+									  ParameterTables.MON_SP_SubSection.SW_VER.SubsectionNumber,
 									  1 << this.SpindleNumber);
 
-			this.Errors = new Errors(host, system, Section.MON_SP, ParameterTables.MSP_SubSection.ALARM1.SubsectionNumber, spindleNumber);
+			this.Errors = new Errors(host, system, Section.MON_SP, ParameterTables.MON_SP_SubSection.ALARM1.SubsectionNumber, spindleNumber);
 		}
 
 		/// <summary>
@@ -88,7 +88,7 @@ namespace Melvirix.CNC {
 		public int RotationSpeed {
 			get {
 				return this.Host.ReadParameterInt(Section.MON_SP,
-							ParameterTables.MSP_SubSection.REV_SPD.SubsectionNumber,
+							ParameterTables.MON_SP_SubSection.REV_SPD.SubsectionNumber,
 							1 << this.SpindleNumber);
 			}
 		}
@@ -99,7 +99,7 @@ namespace Melvirix.CNC {
 		public int MaximumCapableRotationSpeed1 {
 			get {
 				return this.Host.ReadParameterInt(Section.MPRM_SP_SPC,
-										ParameterTables.MPSSPC_SubSection.SALIM1.SubsectionNumber,
+										ParameterTables.MPRM_SP_SPC_SubSection.SALIM1.SubsectionNumber,
 										1 << this.SpindleNumber);
 			}
 		}
@@ -110,7 +110,7 @@ namespace Melvirix.CNC {
 		public short MinimumSettableRotationSpeed {
 			get {
 				return this.Host.ReadParameterShort(Section.MPRM_SP_SPC,
-										ParameterTables.MPSSPC_SubSection.SMIN.SubsectionNumber,
+										ParameterTables.MPRM_SP_SPC_SubSection.SMIN.SubsectionNumber,
 										1 << this.SpindleNumber);
 			}
 		}
@@ -121,7 +121,7 @@ namespace Melvirix.CNC {
 		public short MaximumSettableRotationSpeed1 {
 			get {
 				return (short)this.Host.ReadParameterInt(Section.MPRM_SP_SPC,
-										ParameterTables.MPSSPC_SubSection.SAMAX1.SubsectionNumber,
+										ParameterTables.MPRM_SP_SPC_SubSection.SAMAX1.SubsectionNumber,
 										0, 1); 
 			}
 		}
@@ -132,7 +132,7 @@ namespace Melvirix.CNC {
 		public short TimeConstantForRotationWithSCommand1 {
 			get {
 				return this.Host.ReadParameterShort(Section.MPRM_SP_SPC,
-										ParameterTables.MPSSPC_SubSection.SPTS1.SubsectionNumber,
+										ParameterTables.MPRM_SP_SPC_SubSection.SPTS1.SubsectionNumber,
 										1 << this.SpindleNumber);
 			}
 		}
@@ -143,7 +143,7 @@ namespace Melvirix.CNC {
 		public short TappingTimeConstant1 {
 			get {
 				return this.Host.ReadParameterShort(Section.MPRM_SP_SPC,
-										ParameterTables.MPSSPC_SubSection.SATPST1.SubsectionNumber,
+										ParameterTables.MPRM_SP_SPC_SubSection.SATPST1.SubsectionNumber,
 										1 << this.SpindleNumber);
 			}
 		}
@@ -154,7 +154,7 @@ namespace Melvirix.CNC {
 		public int ZPhaseDetectionSpeed {
 			get {
 				return this.Host.ReadParameterInt(Section.MPRM_SP_SPC,
-										ParameterTables.MPSSPC_SubSection.ZDETSPD.SubsectionNumber,
+										ParameterTables.MPRM_SP_SPC_SubSection.ZDETSPD.SubsectionNumber,
 										1 << this.SpindleNumber);
 			}
 		}
@@ -165,7 +165,7 @@ namespace Melvirix.CNC {
 		public double LoadPercent {
 			get {
 				return this.Host.ReadParameterDouble(Section.MON_SP,
-										ParameterTables.MSP_SubSection.LOAD.SubsectionNumber,
+										ParameterTables.MON_SP_SubSection.LOAD.SubsectionNumber,
 										1 << this.SpindleNumber);
 			}
 		}
@@ -176,7 +176,7 @@ namespace Melvirix.CNC {
 		public double Angle {
 			get {
 				return this.Host.ReadParameterDouble(Section.MON_SP,
-										ParameterTables.MSP_SubSection.SPNDL_ANGL.SubsectionNumber,
+										ParameterTables.MON_SP_SubSection.SPNDL_ANGL.SubsectionNumber,
 										1 << this.SpindleNumber);
 			}
 		}
@@ -187,7 +187,7 @@ namespace Melvirix.CNC {
 		public int Feedrate {
 			get {
 				return this.Host.ReadParameterInt(Section.MON_SP,
-										ParameterTables.MSP_SubSection.FEED.SubsectionNumber,
+										ParameterTables.MON_SP_SubSection.FEED.SubsectionNumber,
 										1 << this.SpindleNumber);
 			}
 		}
@@ -198,7 +198,7 @@ namespace Melvirix.CNC {
 		public byte DriveUnitDisplay {
 			get {
 				byte value = this.Host.ReadParameterByte(Section.MON_SP,
-										ParameterTables.MSP_SubSection.AMP_DISP.SubsectionNumber,
+										ParameterTables.MON_SP_SubSection.AMP_DISP.SubsectionNumber,
 										1 << this.SpindleNumber);
 
 				return value;
@@ -211,7 +211,7 @@ namespace Melvirix.CNC {
 		public int OperationTime {
 			get {
 				int value = this.Host.ReadParameterInt(Section.MON_SP,
-										ParameterTables.MSP_SubSection.WORK_TIME.SubsectionNumber,
+										ParameterTables.MON_SP_SubSection.WORK_TIME.SubsectionNumber,
 										1 << this.SpindleNumber);
 				return value;
 			}

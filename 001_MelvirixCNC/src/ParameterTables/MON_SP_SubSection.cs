@@ -1,6 +1,6 @@
 namespace Melvirix.CNC.ParameterTables
 {
-    public class MSP_SubSection
+    public class MON_SP_SubSection
     {
         /// <summary>
         /// Spindle motor instantaneous rotation speed

@@ -1,9 +1,9 @@
 namespace Melvirix.CNC.ParameterTables {
 	/// <summary>
-	/// This class contains sub section data on the MPSSPC Section
+	/// This class contains sub section data on the MPRM_SP_SPC Section
 	/// </summary>
-	public class MPSSPC_SubSection {
-		public MPSSPC_SubSection() {
+	public class MPRM_SP_SPC_SubSection {
+		public MPRM_SP_SPC_SubSection() {
 		}
 
 		/// <summary>

@@ -7,6 +7,7 @@
  */
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using Melvirix.CNC;
 
 
@@ -38,7 +39,7 @@ namespace NCSuite.Presenters
             }
         }
 
-        public string GetParameterValue(Section section, ParameterTables.SubsectionInfo info, int axis)
+        public string GetParameterValue(Section section, Melvirix.CNC.ParameterTables.SubsectionInfo info, int axis)
         {
             NCMachine nc = GetMachine(CurrentNC);
             double value = nc.Feedrates.ManualRate;
@@ -52,15 +53,15 @@ namespace NCSuite.Presenters
                 // the read becomes the text "[read error]" and is not passed on.
                 switch (info.DataType)
                 {
-                    case NCDataType.Byte:
+                    case NCDataType.T_CHAR:
                         return nc.ReadParameterByte(section, info.SubsectionNumber, axis, system).ToString();
-                    case NCDataType.Short:
+                    case NCDataType.T_SHORT:
                         return nc.ReadParameterShort(section, info.SubsectionNumber, axis, system).ToString();
-                    case NCDataType.Int:
+                    case NCDataType.T_LONG:
                         return nc.ReadParameterInt(section, info.SubsectionNumber, axis, system).ToString();
-                    case NCDataType.Double:
+                    case NCDataType.T_DOUBLE:
                         return nc.ReadParameterDouble(section, info.SubsectionNumber, axis, system).ToString();
-                    case NCDataType.String:
+                    case NCDataType.T_STR:
                         return nc.ReadParameterString(section, info.SubsectionNumber, axis, system);
                     default:
                         return "[unsupported type]";
@@ -179,11 +180,22 @@ namespace NCSuite.Presenters
 
         public string[] GetSubsectionNames(Section section)
         {
-            // Builds a type name from the section's enum name, so a section value named X becomes
-            // "XSubSection", and returns that enum's member names.
-            string subsectionName = section.ToString() + "SubSection";
-            string[] names = Enum.GetNames(Type.GetType(subsectionName));
-            return names;
+            // The subsections of a section X are the public static SubsectionInfo fields of the
+            // library's class ParameterTables.X_SubSection; a section without one has none.
+            Type table = GetSubsectionTable(section);
+            if (table == null)
+                return new string[0];
+            return Array.ConvertAll(table.GetFields(BindingFlags.Public | BindingFlags.Static), field => field.Name);
+        }
+
+        public Melvirix.CNC.ParameterTables.SubsectionInfo GetSubsectionInfo(Section section, string name)
+        {
+            return (Melvirix.CNC.ParameterTables.SubsectionInfo)GetSubsectionTable(section).GetField(name).GetValue(null);
+        }
+
+        static Type GetSubsectionTable(Section section)
+        {
+            return typeof(NCMachine).Assembly.GetType("Melvirix.CNC.ParameterTables." + section + "_SubSection");
         }
 
         public Dictionary<int, double> GetSystemVariables(int startIndex, int endIndex)
