@@ -35,7 +35,7 @@ namespace Tests
             Folder = Path.Combine(Root, "M01");
             Directory.CreateDirectory(Path.Combine(Folder, "PRG", "USER"));
             File.WriteAllText(Path.Combine(Folder, "params.txt"), Parameters);
-            File.WriteAllText(Path.Combine(Folder, "alarms.txt"), "M01\tOperation error\t0004\tZ\t1\nS02\tServo alarm\t0052\tY\t0\n");
+            File.WriteAllText(Path.Combine(Folder, "alarms.txt"), "0x80000300\tM01\tOperation error\t0004\tZ\t1\n0x100\tS02\tServo alarm\t0052\tY\t0\n");
             File.WriteAllText(Path.Combine(Folder, "PRG", "USER", "O100"), "O100\nG00 X0\nM30\n");
             File.WriteAllText(Path.Combine(Folder, "PRG", "USER", "O200"), "O200\nM30\n");
             Environment.SetEnvironmentVariable("NCAPI32_ROOT", Root);

@@ -51,7 +51,9 @@ namespace Tests
             Assert.Equal("S02", alarms[1].Code);
             Assert.Equal("Servo alarm", alarms[1].Message);
             Assert.Equal("0052 Y", alarms[1].Data);
-            Assert.Equal(AlarmType.ALLException, alarms[1].AlarmType);
+            Assert.Equal(AlarmType.PLC, alarms[0].AlarmType);
+            Assert.Equal(AlarmSeverity.Warning, alarms[0].Severity);
+            Assert.Equal(AlarmType.NC, alarms[1].AlarmType);
             Assert.Equal(AlarmSeverity.Error, alarms[1].Severity);
         }
 

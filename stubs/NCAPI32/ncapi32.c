@@ -6,7 +6,8 @@
  * The controllers live in the folder named by NCAPI32_ROOT, one folder Mnn per NC number nn:
  *   Mnn/params.txt  parameter memory, one value a line: "section subsection axis value" (decimal
  *                   numbers; lines of another form are kept as they are)
- *   Mnn/alarms.txt  current alarms, one a line, tab-separated as AlarmMessage parses them
+ *   Mnn/alarms.txt  current alarms, one a line: the alarm's type as a number (strtoul, base 0;
+ *                   0x80000000 marks a warning), a tab, then the fields as AlarmMessage parses them
  *   Mnn/...         the controller's files: Mnn:\PRG\USER\O1000 is Mnn/PRG/USER/O1000
  * Every value returned comes from that data or from earlier calls.
  */
@@ -299,7 +300,7 @@ u32 melGetDriveList(int hWnd, char *list, int size)
 
 u32 melGetCurrentAlarmMsg(int hWnd, u32 address, u32 count, u32 alarmType, WALARMMSG *messages, int readType)
 {
-    char path[PATH_MAX], line[1024];
+    char path[PATH_MAX], line[1024], *fields;
     FILE *f;
     u32 i;
 
@@ -308,12 +309,15 @@ u32 melGetCurrentAlarmMsg(int hWnd, u32 address, u32 count, u32 alarmType, WALAR
     f = fopen(path, "r");
     for (i = 0; i < count; i++) {
         line[0] = '\0';
+        fields = line;
         if (f && fgets(line, sizeof line, f)) {
             line[strcspn(line, "\r\n")] = '\0';
             messages[i].lSystem = (address >> 8) & 0xFF;
-            messages[i].lAlarmType = alarmType;
+            messages[i].lAlarmType = (u32)strtoul(line, &fields, 0);
+            if (*fields == '\t')
+                fields++;
         }
-        utf8_to_utf16(line, messages[i].lpszBuff, messages[i].lBuffSize / 2);
+        utf8_to_utf16(fields, messages[i].lpszBuff, messages[i].lBuffSize / 2);
     }
     if (f)
         fclose(f);
