@@ -40,12 +40,16 @@ namespace Tests
         [Fact]
         public void MainWindowShowsTheChosenMachinesStatus()
         {
+            System.IO.Directory.CreateDirectory(System.IO.Path.Combine(Root, "M02"));
+            System.IO.File.WriteAllText(System.IO.Path.Combine(Root, "M02", "params.txt"), "35 221 0 0\n"); // PLC running
             using (MainForm form = new MainForm())
             {
                 form.Show();
                 TreeView view = Find<TreeView>(form, "driveTree");
                 Assert.Equal("M01:", view.Nodes[0].Nodes[0].Text);
 
+                view.SelectedNode = view.Nodes[0].Nodes[1];
+                Assert.True(Find<CheckBox>(form, "chkActivatePLC").Checked);
                 view.SelectedNode = view.Nodes[0].Nodes[0];
                 Assert.Equal("Run mode: MDI", Find<Label>(form, "lblRunMode").Text);
                 Assert.Equal("Run status: AUT", Find<Label>(form, "lblRunStatus").Text);

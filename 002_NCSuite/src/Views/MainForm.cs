@@ -42,6 +42,7 @@ namespace NCSuite.Views
 
             lblRunMode.Text = "Run mode: " + m_presenter.RunMode;
             lblRunStatus.Text = "Run status: " + m_presenter.RunStatus;
+            chkActivatePLC.Checked = m_presenter.GetMachine().Operation.PLCRunning;
             VersionInfo version = m_presenter.GetVersionInfo();
             lblVersion.Text = string.Format("NC: {0}\r\nPLC: {1}\r\nOS: {2}\r\nHMI: {3}",
                 version.NCVersion, version.PLCVersion, version.OSVersion, version.HMIVersion);
