@@ -19,7 +19,7 @@ namespace Tests
             "130 1 1 U\n" +                                                  // PLC axis name
             "37 1 1 2.5\n37 2 1 12.5\n37 2 2 -3.25\n" +                      // workpiece and machine positions
             "59 38 1 SV-X\n59 38 2 SV-Y\n60 38 1 SV-U\n59 10 1 S01 X\n59 10 2 S02 Y\n" + // servo units and alarms
-            "63 27 2 SP-2\n63 3 2 800\n63 4 2 40\n63 60 2 45.5\n63 6 1 A1\n63 6 2 A2\n" + // spindles
+            "63 27 2 SP-2\n63 3 2 800\n63 4 2 40\n63 60 2 45.5\n63 6 1 A1\n63 6 2 A2\n97 5 2 4500\n" + // spindles
             "100 105 0 T\n100 150 0 4000\n100 151 0 1500\n" +                // auxiliary axis
             "67 1 0 NC-1\n67 2 0 PLC-1\n67 8 0 OS-1\n67 30 0 HMI-1\n" +      // versions
             "124 2 0 127.0.0.10\n124 3 0 255.0.0.0\n124 51 0 127.0.0.20\n" + // Ethernet settings

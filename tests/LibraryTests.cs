@@ -1,7 +1,9 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Threading;
 using Melvirix.CNC;
 using Xunit;
 
@@ -46,8 +48,10 @@ namespace Tests
         [Fact]
         public void AlarmsAreParsedFromTheControllersAlarmLines()
         {
+            File.AppendAllText(Path.Combine(Folder, "alarms.txt"), "0x400\tO03\tDoor open\n");
             AlarmMessage[] alarms = m_machine.GetAlarms();
-            Assert.Equal(2, alarms.Length);
+            Assert.Equal(3, alarms.Length);
+            Assert.Equal("Door open", alarms[2].Message);
             Assert.Equal("S02", alarms[1].Code);
             Assert.Equal("Servo alarm", alarms[1].Message);
             Assert.Equal("0052 Y", alarms[1].Data);
@@ -85,6 +89,10 @@ namespace Tests
             m_machine.ActivatePLC(true);
             Assert.True(m_machine.Operation.PLCRunning);
             m_machine.ActivatePLC(false);
+            Assert.False(m_machine.Operation.PLCRunning);
+
+            Directory.CreateDirectory(Path.Combine(Folder, "params.txt.new")); // the controller cannot store it
+            Assert.ThrowsAny<Exception>(() => m_machine.ActivatePLC(true));
             Assert.False(m_machine.Operation.PLCRunning);
         }
 
@@ -141,6 +149,7 @@ namespace Tests
             Assert.Equal(45.5, spindle.Angle);
             Assert.Equal("A2", spindle.Errors.Critical);
             Assert.Equal("A1", m_machine.Spindles[0].Errors.Critical);
+            Assert.Equal(4500, spindle.MaximumSettableRotationSpeed1);
         }
 
         [Fact]
@@ -161,6 +170,20 @@ namespace Tests
             Assert.Equal(new TimeSpan(10, 20, 30), m_machine.Times.PowerOn);
             Assert.Equal(new TimeSpan(0, 1, 2), m_machine.Times.CycleTime);
             Assert.Equal(77, m_machine.Times.MachiningTime);
+
+            CultureInfo culture = (CultureInfo)CultureInfo.InvariantCulture.Clone();
+            culture.DateTimeFormat.TimeSeparator = ".";
+            CultureInfo previous = CultureInfo.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = culture;
+            try
+            {
+                m_machine.Times.MachineDateTime = time;
+                Assert.Equal(time, m_machine.Times.MachineDateTime);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = previous;
+            }
         }
 
         [Fact]
@@ -216,6 +239,15 @@ namespace Tests
                 Assert.Equal(6, stream.Length);
             }
             Assert.Equal("firs!?", NCFile.ReadAllText(m_machine, @"\PRG\USER\NOTES"));
+
+            using (NCStream stream = NCFile.Open(m_machine, "NEW", FileMode.Create, FileAccess.ReadWrite))
+            {
+                stream.Write(new byte[] { (byte)'a', (byte)'b' }, 0, 2);
+                stream.Flush();
+                stream.Write(new byte[] { (byte)'c' }, 0, 1);
+            }
+            Assert.Equal("abc", NCFile.ReadAllText(m_machine, "NEW"));
+            Assert.ThrowsAny<Exception>(() => NCFile.Open(m_machine, @"\PRG\USER\O100", FileMode.Open, FileAccess.Write)); // cannot be read in
 
             NCFile.Move(m_machine, @"\PRG\USER\NOTES", @"\PRG\USER\O900");
             Assert.Contains("O900", NCFile.GetNames(m_machine, @"\PRG\USER"));

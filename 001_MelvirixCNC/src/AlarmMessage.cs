@@ -34,7 +34,8 @@ namespace Melvirix.CNC
 				var text = Marshal.PtrToStringUni(msg.lpszBuff).Replace("\r\n", string.Empty);
 				if (string.IsNullOrEmpty(text))
 					return;
-				var items = text.Split('\t');
+				// Padded so that fields missing at the end read as empty.
+				var items = (text + "\t\t\t\t").Split('\t');
 
 				Code = items[0].Trim();
 				Message = items[1].Trim();

@@ -28,13 +28,6 @@ namespace Melvirix.CNC
                 {
                     path = path.Substring(1);
                 }
-                if (path.Length > 0)
-                {
-                    if (!path.EndsWith(@"\"))
-                    {
-                        path += '\\';
-                    }
-                }
                 return String.Format(@"M{0:00}:\{1}", ncNumber, path);
             }
         }
@@ -103,7 +96,7 @@ namespace Melvirix.CNC
             }
             finally
             {
-                ReturnStatus = NativeMethods.melFSCloseDirectory(0, machine.MachineAddress, DirDes);
+                ReturnStatus = NativeMethods.melFSCloseDirectory(machine.InstanceNumber, machine.MachineAddress, DirDes);
             }
             return Names.ToArray();
         }

@@ -155,6 +155,7 @@ namespace Melvirix.CNC
         public void ActivatePLC(bool activate)
         {
             UInt32 ret = NativeMethods.melActivatePLC(InstanceNumber, MachineAddress, (Melvirix.CNC.Activate)(activate ? 1 : 0));
+            Result.Check(ret);
         }
 
         /// <summary>

@@ -61,6 +61,8 @@ namespace Melvirix.CNC
             while (N < FileInfo.lFileSize)
             {
                 byte[] Block = this.ReadBlock(m_fd);
+                if (Block.Length == 0)
+                    break;
                 m_buffer = m_buffer.Append(Block);
                 N += Block.Length;
             }           
@@ -119,6 +121,7 @@ namespace Melvirix.CNC
                     BlockStart += this.WriteBlock(m_fd, Block);
                 }
                 m_dirty = false;
+                m_newFile = false;
             }
         }
 
@@ -257,7 +260,7 @@ namespace Melvirix.CNC
             try
             {
                 ReturnStatus = NativeMethods.melFSReadFile(Host.InstanceNumber, Host.MachineAddress, fd, ref Block, NCDataType.T_BUFF, out BytesRead);
-                ReturnStatus.CompareTo(ReturnStatus);
+                Melvirix.CNC.Result.Check(ReturnStatus);
             }
             finally
             {
@@ -370,8 +373,14 @@ namespace Melvirix.CNC
             uint ReturnStatus;
             lock (SyncRoot)
             {
-                Flush();
-                ReturnStatus = NativeMethods.melFSCloseFile(Host.InstanceNumber, Host.MachineAddress, m_fd);
+                try
+                {
+                    Flush();
+                }
+                finally
+                {
+                    ReturnStatus = NativeMethods.melFSCloseFile(Host.InstanceNumber, Host.MachineAddress, m_fd);
+                }
             }
         }
         #endregion

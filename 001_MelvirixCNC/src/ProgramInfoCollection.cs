@@ -70,7 +70,8 @@ namespace Melvirix.CNC
         {
             lock (m_programs)
             {
-                return m_programs.GetEnumerator();
+                // A copy, so that a Refresh on another thread does not change the list being enumerated.
+                return m_programs.ToList().GetEnumerator();
             }
         }
 

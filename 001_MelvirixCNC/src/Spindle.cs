@@ -122,7 +122,7 @@ namespace Melvirix.CNC {
 			get {
 				return (short)this.Host.ReadParameterInt(Section.MPRM_SP_SPC,
 										ParameterTables.MPRM_SP_SPC_SubSection.SAMAX1.SubsectionNumber,
-										0, 1); 
+										1 << this.SpindleNumber, 1); 
 			}
 		}
 

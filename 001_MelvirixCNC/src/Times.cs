@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 using Melvirix.CNC.ParameterTables;
 
@@ -43,8 +44,8 @@ namespace Melvirix.CNC
             }
             set
             {
-                var date = value.ToString("yyyy.MM.dd");
-                var time = value.ToString("HH:mm:ss");
+                var date = value.ToString("yyyy.MM.dd", CultureInfo.InvariantCulture);
+                var time = value.ToString("HH:mm:ss", CultureInfo.InvariantCulture);
 
                 Host.WriteParameterString(Section.RUNTIME, RUNTIME_SubSection.DATE.SubsectionNumber, date, true);
                 Host.WriteParameterString(Section.RUNTIME, RUNTIME_SubSection.TIME.SubsectionNumber, time, true);

@@ -94,7 +94,7 @@ static int controller(u32 address, char *dir, size_t size)
     if (controller(address, dir, sizeof dir)) \
         return ME_ENET_NOTCONNECT
 
-/* Maps "Mnn:\DIR\NAME" to "<root>/Mnn/DIR/NAME", without a trailing separator. */
+/* Maps "Mnn:\DIR\NAME" to "<root>/Mnn/DIR/NAME"; a trailing separator is kept. */
 static int map_path(const char *ncpath, char *out, size_t size)
 {
     const char *root = getenv("NCAPI32_ROOT");
@@ -111,8 +111,6 @@ static int map_path(const char *ncpath, char *out, size_t size)
     for (p = out + start; *p; p++)
         if (*p == '\\')
             *p = '/';
-    while (length > start && out[length - 1] == '/')
-        out[--length] = '\0';
     return 0;
 }
 

@@ -16,8 +16,8 @@ namespace Melvirix.CNC.ParameterTables
         public static readonly SubsectionInfo PC_IPADDR = new SubsectionInfo { SubsectionNumber = 51, AxisRequired = false, AxisSupported = false, DataType = NCDataType.T_STR, Writable = false };
         public static readonly SubsectionInfo PC_SUBNET = new SubsectionInfo { SubsectionNumber = 52, AxisRequired = false, AxisSupported = false, DataType = NCDataType.T_STR, Writable = false };
         public static readonly SubsectionInfo PC_GATEWAY = new SubsectionInfo { SubsectionNumber = 53, AxisRequired = false, AxisSupported = false, DataType = NCDataType.T_STR, Writable = false };
-        public static readonly SubsectionInfo TIMEOUT = new SubsectionInfo { SubsectionNumber = 53, AxisRequired = false, AxisSupported = false, DataType = NCDataType.T_SHORT, Writable = false };
-        public static readonly SubsectionInfo USE_HOSTNUMBER = new SubsectionInfo { SubsectionNumber = 53, AxisRequired = false, AxisSupported = false, DataType = NCDataType.T_CHAR, Writable = false };
+        public static readonly SubsectionInfo TIMEOUT = new SubsectionInfo { SubsectionNumber = 54, AxisRequired = false, AxisSupported = false, DataType = NCDataType.T_SHORT, Writable = false };
+        public static readonly SubsectionInfo USE_HOSTNUMBER = new SubsectionInfo { SubsectionNumber = 55, AxisRequired = false, AxisSupported = false, DataType = NCDataType.T_CHAR, Writable = false };
         public static readonly SubsectionInfo HOST_LOGINNAME_A = new SubsectionInfo { SubsectionNumber = 100, AxisRequired = false, AxisSupported = false, DataType = NCDataType.T_STR, Writable = false };
         public static readonly SubsectionInfo HOST_LOGINNAME_B = new SubsectionInfo { SubsectionNumber = 101, AxisRequired = false, AxisSupported = false, DataType = NCDataType.T_STR, Writable = false };
         public static readonly SubsectionInfo HOST_LOGINNAME_C = new SubsectionInfo { SubsectionNumber = 102, AxisRequired = false, AxisSupported = false, DataType = NCDataType.T_STR, Writable = false };
