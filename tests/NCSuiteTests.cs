@@ -136,9 +136,13 @@ namespace Tests
             Assert.Equal((-3.25).ToString(), m_presenter.GetParameterValue(Section.COUNTER, COUNTER_SubSection.POS_MCH, 2));
             Assert.Equal("NC-1", m_presenter.GetParameterValue(Section.SW_CFG, SW_CFG_SubSection.NC_VER, 0));
             Assert.Equal("Y", m_presenter.GetParameterValue(Section.AXISPRM, AXISPRM_SubSection.NAME, 2));
+            m_presenter.GetMachine().WriteParameterShort(Section.UPRM_ETHER, 54, 30, false);
+            Assert.Equal("30", m_presenter.GetParameterValue(Section.UPRM_ETHER, UPRM_ETHER_SubSection.TIMEOUT, 0));
 
             m_presenter.GetMachine().WriteParameterString(Section.SW_CFG, SW_CFG_SubSection.LADFILE_NOS.SubsectionNumber, "none", false);
             Assert.Equal("[read error]", m_presenter.GetParameterValue(Section.SW_CFG, SW_CFG_SubSection.LADFILE_NOS, 0));
+            m_presenter.GetMachine().WriteParameterString(Section.F_MODAL, 2, "none", false); // manual feedrate
+            Assert.Equal("[read error]", m_presenter.GetParameterValue(Section.SW_CFG, SW_CFG_SubSection.NC_VER, 0));
         }
     }
 }

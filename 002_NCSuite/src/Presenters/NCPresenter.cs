@@ -41,16 +41,16 @@ namespace NCSuite.Presenters
 
         public string GetParameterValue(Section section, Melvirix.CNC.ParameterTables.SubsectionInfo info, int axis)
         {
-            NCMachine nc = GetMachine(CurrentNC);
-            double value = nc.Feedrates.ManualRate;
             // The library takes the system argument as an int: 1 when the subsection needs a
             // system number, and 0 otherwise.
             int system = (info.SystemRequired) ? 1 : 0;
 
             try
             {
-                // The subsection's declared data type selects the typed read. Any exception from
-                // the read becomes the text "[read error]" and is not passed on.
+                NCMachine nc = GetMachine(CurrentNC);
+                double value = nc.Feedrates.ManualRate;
+                // The subsection's declared data type selects the typed read. A failed connection
+                // or any exception from the reads becomes the text "[read error]" and is not passed on.
                 switch (info.DataType)
                 {
                     case NCDataType.T_CHAR:
@@ -202,6 +202,8 @@ namespace NCSuite.Presenters
         {
             NCMachine nc = GetMachine(CurrentNC);
             Dictionary<int, double> dict = new Dictionary<int, double>();
+            if (nc == null)
+                return dict;
             // The range includes both ends: 100 to 102 reads three variables, and a start above
             // the end returns an empty dictionary. Each index is read from the controller
             // separately, and keys cannot repeat because i only increases.
@@ -217,6 +219,8 @@ namespace NCSuite.Presenters
         public void SetSystemVariable(int index, double value)
         {
             NCMachine nc = GetMachine(CurrentNC);
+            if (nc == null)
+                return;
             // Writes directly to the controller's system variable at that index; this method does
             // no range check.
             nc.Variables.System[index] = value;
