@@ -8,7 +8,7 @@ namespace Melvirix.CNC
 	/// </summary>
 	public class AlarmMessage
 	{
-		private const uint M_ALM_WARNING = (uint) 0x80000000;
+		private const uint M_ALM_WARNING = 0x80000000;
 		#region Properties
 		public uint System { get; private set; }
 		

@@ -17,14 +17,11 @@ namespace Melvirix.CNC
         {
             get
             {
-                int _index = GetIndex(index) + 1;
-                int value = Host.ReadParameterInt(Section.MPRM_SELECT_BIT, _index);
-                return value;
+                return Host.ReadParameterInt(Section.MPRM_SELECT_BIT, GetIndex(index) + 1);
             }
             set
             {
-                int _index = GetIndex(index) + 1;
-                Host.WriteParameterInt(Section.MPRM_SELECT_BIT, _index, value, true);
+                Host.WriteParameterInt(Section.MPRM_SELECT_BIT, GetIndex(index) + 1, value, true);
             }
         }
 

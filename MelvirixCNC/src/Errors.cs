@@ -5,13 +5,13 @@ namespace Melvirix.CNC {
 		internal Errors(NCMachine host, int system, 
 			Section section,
 			int subsectionOffset,
-			int m_axisOrSpindle) {
+			int axisOrSpindle) {
 
 			Host = host;
 			m_system = system;
 			m_section = section;
 			m_subsectionOffset = subsectionOffset;
-			m_axis = m_axisOrSpindle;
+			m_axis = axisOrSpindle;
 		}
 
 		NCMachine	Host { get; set; }
@@ -22,29 +22,25 @@ namespace Melvirix.CNC {
 
 		public string Critical {
 			get {
-				String err = Host.ReadParameterString(m_section, m_subsectionOffset, 1 << m_axis, m_system);
-				return err;
+				return Host.ReadParameterString(m_section, m_subsectionOffset, 1 << m_axis, m_system);
 			}
 		}
 
 		public string Servo {
 			get {
-				String err = Host.ReadParameterString(m_section, m_subsectionOffset + 1, 1 << m_axis, m_system);
-				return err;
+				return Host.ReadParameterString(m_section, m_subsectionOffset + 1, 1 << m_axis, m_system);
 			}
 		}
 
 		public string			Programming {
 			get {
-				String err = Host.ReadParameterString(m_section, m_subsectionOffset + 2, 1 << m_axis, m_system);
-				return err;
+				return Host.ReadParameterString(m_section, m_subsectionOffset + 2, 1 << m_axis, m_system);
 			}		
 		}
 
 		public string Operation {
 			get {
-				String err = Host.ReadParameterString(m_section, m_subsectionOffset + 3, 1 << m_axis, m_system);
-				return err;
+				return Host.ReadParameterString(m_section, m_subsectionOffset + 3, 1 << m_axis, m_system);
 			}
 		}
 	}

@@ -15,10 +15,9 @@ namespace Melvirix.CNC {
 		/// </summary>
 		public string Program {
 			get {
-				string path = Host.ReadParameterString(
+				return Host.ReadParameterString(
 					Section.PRG_EXEC_STAT,
 					m_subsectionStart);
-				return path;
 			}
 		}
 
@@ -27,10 +26,9 @@ namespace Melvirix.CNC {
 		/// </summary>
 		public string Sequence {
 			get {
-				string seq = Host.ReadParameterString(
+				return Host.ReadParameterString(
 					Section.PRG_EXEC_STAT,
 					m_subsectionStart + 1);
-				return seq;
 			}
 		}
 
@@ -39,10 +37,9 @@ namespace Melvirix.CNC {
 		/// </summary>
 		public string Block {
 			get {
-				string block = Host.ReadParameterString(
+				return Host.ReadParameterString(
 					Section.PRG_EXEC_STAT,
 					m_subsectionStart + 2);
-				return block;
 			}
 		}
 
@@ -52,10 +49,9 @@ namespace Melvirix.CNC {
 		public int PercentComplete {
 			get {
 				if (m_supportPercent) {
-					int perc = Host.ReadParameterInt(
+					return Host.ReadParameterInt(
 						Section.PRG_EXEC_STAT,
 						m_subsectionStart + 4);
-					return perc;
 				} else {
 					return 100;
 				}

@@ -33,8 +33,7 @@ namespace Melvirix.CNC
         {
             get
             {
-                var path = Host.ReadParameterString(Section.PRG_EXEC_STAT, m_pathSubsection);
-                return path;
+                return Host.ReadParameterString(Section.PRG_EXEC_STAT, m_pathSubsection);
             }
         }
     }

@@ -7,9 +7,9 @@ namespace Melvirix.CNC
 {   
     public class NCFile
     {
-        private const uint EndOfDirectory = 0x80070B91;
-        private const uint FileNotExists = 0x80070742;
-        private const uint FileNotFound = 0x80070842;
+        private const uint EndOfDirectory = Result.ME_FS_READ_DIR_NODIR;
+        private const uint FileNotExists = Result.ME_FS_REMOVE_FILE_NOFILE;
+        private const uint FileNotFound = Result.ME_FS_RENAME_FILE_NOFILE;
 
         #region "Helper Methods"
 
@@ -131,8 +131,7 @@ namespace Melvirix.CNC
             {
                 using (StreamReader Input = new StreamReader(Reader))
                 {
-                    String Result = Input.ReadToEnd();
-                    return Result;
+                    return Input.ReadToEnd();
                 }
             }
         }
@@ -153,7 +152,6 @@ namespace Melvirix.CNC
         public static NCStream Open(NCMachine machine, String path, FileMode mode, FileAccess access)
         {
             string ConvertedPath = NCFile.PathToFolderName(machine.NCNumber, path);
-            UInt32 NCAddress = ((UInt32)((machine.NCNumber << 24) & 0xFF000000));
             IntPtr FileDes;
 
             NCFileMode NCMode;
@@ -168,16 +166,16 @@ namespace Melvirix.CNC
             switch (mode)
             {
                 case FileMode.Open:
-                    ReturnStatus = NativeMethods.melFSOpenFile(machine.InstanceNumber, NCAddress, ConvertedPath, NCMode, 0, out FileDes);
+                    ReturnStatus = NativeMethods.melFSOpenFile(machine.InstanceNumber, machine.MachineAddress, ConvertedPath, NCMode, 0, out FileDes);
                     break;
 
                 case FileMode.Create:
-                    ReturnStatus = NativeMethods.melFSRemoveFile(machine.InstanceNumber, NCAddress, ConvertedPath);
+                    ReturnStatus = NativeMethods.melFSRemoveFile(machine.InstanceNumber, machine.MachineAddress, ConvertedPath);
                     if (FileNotExists != ReturnStatus)
                     {
                         Result.Check(ReturnStatus);
                     }
-                    ReturnStatus = NativeMethods.melFSCreateFile(machine.InstanceNumber, NCAddress, ConvertedPath, NCMode, out FileDes);
+                    ReturnStatus = NativeMethods.melFSCreateFile(machine.InstanceNumber, machine.MachineAddress, ConvertedPath, NCMode, out FileDes);
                     Result.Check(ReturnStatus);
                     break;
 
@@ -186,15 +184,13 @@ namespace Melvirix.CNC
             Result.Check(ReturnStatus);
 
 
-            NCStream OpenedStream = new NCStream(machine, FileDes, access);
-            return OpenedStream;
+            return new NCStream(machine, FileDes, access);
         }
 
         public static void Delete(NCMachine machine, String path)
         {
-            UInt32 NCAddress = ((UInt32)((machine.NCNumber << 24) & 0xFF000000));
             string ConvertedPath = NCFile.PathToFolderName(machine.NCNumber, path);
-            uint ReturnStatus = NativeMethods.melFSRemoveFile(machine.InstanceNumber, NCAddress, ConvertedPath);
+            uint ReturnStatus = NativeMethods.melFSRemoveFile(machine.InstanceNumber, machine.MachineAddress, ConvertedPath);
             if (ReturnStatus == FileNotExists)
             {
                 throw new FileNotFoundException();
@@ -204,10 +200,9 @@ namespace Melvirix.CNC
 
         public static void Move(NCMachine machine, String sourceFileName, String destFileName)
         {
-            UInt32 NCAddress = ((UInt32)((machine.NCNumber << 24) & 0xFF000000));
             string SourceConvertedPath = NCFile.PathToFolderName(machine.NCNumber, sourceFileName);
             string DestConvertedPath = NCFile.PathToFolderName(machine.NCNumber, destFileName);
-            uint ReturnStatus = NativeMethods.melFSRenameFile(machine.InstanceNumber, NCAddress, SourceConvertedPath, DestConvertedPath);
+            uint ReturnStatus = NativeMethods.melFSRenameFile(machine.InstanceNumber, machine.MachineAddress, SourceConvertedPath, DestConvertedPath);
             if (ReturnStatus == FileNotFound)
             {
                 throw new FileNotFoundException();

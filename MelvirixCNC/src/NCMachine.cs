@@ -43,7 +43,7 @@ namespace Melvirix.CNC
             NCNumber = ncNumber;
             
             // UInt is used to assign bit fields...
-            MachineAddress = (uint)(((((int)NCNumber) << 0x18) & 0xFF000000));
+            MachineAddress = (uint)((NCNumber << 0x18) & 0xFF000000);
 
             // now we initialize our collections
             Operation = new Operation(this);
@@ -154,7 +154,7 @@ namespace Melvirix.CNC
         // Activate or deactivate the PLC
         public void ActivatePLC(bool activate)
         {
-            UInt32 ret = NativeMethods.melActivatePLC(InstanceNumber, MachineAddress, (Melvirix.CNC.Activate)(activate ? 1 : 0));
+            UInt32 ret = NativeMethods.melActivatePLC(InstanceNumber, MachineAddress, activate ? Activate.TRUE : Activate.FALSE);
             Result.Check(ret);
         }
 
@@ -195,15 +195,14 @@ namespace Melvirix.CNC
                 UInt32 res = NativeMethods.melIoctl(InstanceNumber, MachineAddress, MEL_IOCTL.GET_COMMADDRESS, ref data);
                 Result.Check(res);
 
-                IPAddress ret = IPAddress.Parse(data.IPAddr);
-                return ret;
+                return IPAddress.Parse(data.IPAddr);
             }
 
             set
             {
                 MELDEVICEDATA data = new MELDEVICEDATA();
 
-                data.IPAddr = (value.ToString());
+                data.IPAddr = value.ToString();
 
                 UInt32 res = NativeMethods.melIoctl(InstanceNumber, MachineAddress, MEL_IOCTL.SET_COMMADDRESS, ref data);
                 Result.Check(res);
@@ -215,16 +214,13 @@ namespace Melvirix.CNC
         /// <returns>An array containing the non-empty drive names</returns>
         public static string[] GetDriveList()
         {
-            string[] result;
             //Arbitrary size
             int size = 1024;
             StringBuilder list = new StringBuilder(size);
             UInt32 ret = NativeMethods.melGetDriveList(0, list, size);
             Result.Check(ret);
             string[] split = list.ToString().Split(new char[] { '\r', '\n' });
-            result = split.Where(new Func<string, bool>(d => !string.IsNullOrEmpty(d))).ToArray();
-            
-            return result;
+            return split.Where(d => !string.IsNullOrEmpty(d)).ToArray();
         }
         
         public AlarmMessage[] GetAlarms()

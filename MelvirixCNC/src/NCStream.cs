@@ -182,7 +182,7 @@ namespace Melvirix.CNC
             }
         }
 
-        private int Read_progressive(byte[] buffer, int offset, int count)
+        private int ReadProgressive(byte[] buffer, int offset, int count)
         {
             if (!CanRead)
             {

@@ -26,8 +26,7 @@ public bool RunningAutomaticOperation
 {
 get
 {
-int subsection = Host.ReadParameterInt(Section.EXEC_STS, ParameterTables.EXEC_STS_SubSection.OPERATION.SubsectionNumber);
-return !(subsection == 0);
+return Host.ReadParameterInt(Section.EXEC_STS, ParameterTables.EXEC_STS_SubSection.OPERATION.SubsectionNumber) != 0;
 }
 }
 
@@ -38,8 +37,7 @@ public bool AutomaticOperationStopped
 {
 get
 {
-int subsection = Host.ReadParameterInt(Section.EXEC_STS, ParameterTables.EXEC_STS_SubSection.STOP_OPERATION.SubsectionNumber);
-return !(subsection == 0);
+return Host.ReadParameterInt(Section.EXEC_STS, ParameterTables.EXEC_STS_SubSection.STOP_OPERATION.SubsectionNumber) != 0;
 }
 }
 
@@ -50,8 +48,7 @@ public bool PLCRunning
 {
 get
 {
-int subsection = Host.ReadParameterInt(Section.EXEC_STS, ParameterTables.EXEC_STS_SubSection.PLC_RUN_STOP.SubsectionNumber);
-return subsection == 0;
+return Host.ReadParameterInt(Section.EXEC_STS, ParameterTables.EXEC_STS_SubSection.PLC_RUN_STOP.SubsectionNumber) == 0;
 }
 }
 
@@ -62,8 +59,7 @@ public RunMode RunMode
 {
 get
 {
-short subsection = Host.ReadParameterShort(Section.EXEC_STS, ParameterTables.EXEC_STS_SubSection.NC_RUN_MODE.SubsectionNumber);
-return (RunMode)subsection;
+return (RunMode)Host.ReadParameterShort(Section.EXEC_STS, ParameterTables.EXEC_STS_SubSection.NC_RUN_MODE.SubsectionNumber);
 }
 }
 
@@ -74,8 +70,7 @@ public RunStatus RunStatus
 {
 get
 {
-short subsection = Host.ReadParameterShort(Section.EXEC_STS, ParameterTables.EXEC_STS_SubSection.NC_RUN_STATUS.SubsectionNumber);
-return (RunStatus)subsection;
+return (RunStatus)Host.ReadParameterShort(Section.EXEC_STS, ParameterTables.EXEC_STS_SubSection.NC_RUN_STATUS.SubsectionNumber);
 }
 }
 }

@@ -57,7 +57,7 @@ if (register < 0)
 throw new ArgumentOutOfRangeException("register", "register must be non-negative");
 int subsection = GetPLCBitOrCharSubsection(deviceType);
 subsection += register;
-Host.WriteParameterShort(Section.PLC_DEV_CHAR, subsection, (short)value, true);
+Host.WriteParameterShort(Section.PLC_DEV_CHAR, subsection, value, true);
 }
 
 /// <summary>
@@ -86,7 +86,7 @@ if (register < 0)
 throw new ArgumentOutOfRangeException("register", "register must be non-negative");
 int subsection = GetPLCBitOrCharSubsection(deviceType);
 subsection += register;
-return (Host.ReadParameterByte(Section.PLC_DEV_BIT, subsection) == 0 ? 0 : 1) != 0;
+return Host.ReadParameterByte(Section.PLC_DEV_BIT, subsection) != 0;
 }
 
 /// <summary>

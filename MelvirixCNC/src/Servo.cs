@@ -73,8 +73,7 @@ public short RotationSpeed
 {
 get
 {
-short returnValue = Axis.Host.ReadParameterShort(Section, ParameterTables.MON_SV_SubSection.MSV_REV_SPD.SubsectionNumber, 1 << Axis.AxisNumber);
-return returnValue;
+return Axis.Host.ReadParameterShort(Section, ParameterTables.MON_SV_SubSection.MSV_REV_SPD.SubsectionNumber, 1 << Axis.AxisNumber);
 }
 }
 
@@ -86,8 +85,7 @@ public short LoadPercent
 {
 get
 {
-short returnValue = Axis.Host.ReadParameterShort(Section, ParameterTables.MON_SV_SubSection.MSV_CURRENT.SubsectionNumber, 1 << Axis.AxisNumber);
-return returnValue;
+return Axis.Host.ReadParameterShort(Section, ParameterTables.MON_SV_SubSection.MSV_CURRENT.SubsectionNumber, 1 << Axis.AxisNumber);
 }
 }
 
@@ -98,8 +96,7 @@ public short MaxCurrent1
 {
 get
 {
-short returnValue = Axis.Host.ReadParameterShort(Section, ParameterTables.MON_SV_SubSection.MSV_MAX_CUR1.SubsectionNumber, 1 << Axis.AxisNumber);
-return returnValue;
+return Axis.Host.ReadParameterShort(Section, ParameterTables.MON_SV_SubSection.MSV_MAX_CUR1.SubsectionNumber, 1 << Axis.AxisNumber);
 }
 }
 
@@ -110,8 +107,7 @@ public short MaxCurrent2
 {
 get
 {
-short returnValue = Axis.Host.ReadParameterShort(Section, ParameterTables.MON_SV_SubSection.MSV_MAX_CUR2.SubsectionNumber, 1 << Axis.AxisNumber);
-return returnValue;
+return Axis.Host.ReadParameterShort(Section, ParameterTables.MON_SV_SubSection.MSV_MAX_CUR2.SubsectionNumber, 1 << Axis.AxisNumber);
 }
 }
 
@@ -123,8 +119,7 @@ public short Overload
 {
 get
 {
-short returnValue = Axis.Host.ReadParameterShort(Section, ParameterTables.MON_SV_SubSection.MSV_OVER_LOAD.SubsectionNumber, 1 << Axis.AxisNumber);
-return returnValue;
+return Axis.Host.ReadParameterShort(Section, ParameterTables.MON_SV_SubSection.MSV_OVER_LOAD.SubsectionNumber, 1 << Axis.AxisNumber);
 }
 }
 
@@ -136,8 +131,7 @@ public short RegenerativeLoad
 {
 get
 {
-short returnValue = Axis.Host.ReadParameterShort(Section, ParameterTables.MON_SV_SubSection.MSV_OVER_REG.SubsectionNumber, 1 << Axis.AxisNumber);
-return returnValue;
+return Axis.Host.ReadParameterShort(Section, ParameterTables.MON_SV_SubSection.MSV_OVER_REG.SubsectionNumber, 1 << Axis.AxisNumber);
 }
 }
 
@@ -149,8 +143,7 @@ public byte DriveUnitDisplay
 {
 get
 {
-byte returnValue = Axis.Host.ReadParameterByte(Section, ParameterTables.MON_SV_SubSection.MSV_AMP_DISP.SubsectionNumber, 1 << Axis.AxisNumber);
-return returnValue;
+return Axis.Host.ReadParameterByte(Section, ParameterTables.MON_SV_SubSection.MSV_AMP_DISP.SubsectionNumber, 1 << Axis.AxisNumber);
 }
 }
 
@@ -161,8 +154,7 @@ public int OperationTime
 {
 get
 {
-int returnValue = Axis.Host.ReadParameterInt(Section, ParameterTables.MON_SV_SubSection.MSV_WORK_TIME.SubsectionNumber, 1 << Axis.AxisNumber);
-return returnValue;
+return Axis.Host.ReadParameterInt(Section, ParameterTables.MON_SV_SubSection.MSV_WORK_TIME.SubsectionNumber, 1 << Axis.AxisNumber);
 }
 }
 
@@ -173,8 +165,7 @@ public short EstimatedDisturbanceTorque
 {
 get
 {
-short returnValue = Axis.Host.ReadParameterShort(Section, ParameterTables.MON_SV_SubSection.MSV_EST_DTORQ.SubsectionNumber, 1 << Axis.AxisNumber);
-return returnValue;
+return Axis.Host.ReadParameterShort(Section, ParameterTables.MON_SV_SubSection.MSV_EST_DTORQ.SubsectionNumber, 1 << Axis.AxisNumber);
 }
 }
 
@@ -185,8 +176,7 @@ public short MaxDisturbanceTorque
 {
 get
 {
-short returnValue = Axis.Host.ReadParameterShort(Section, ParameterTables.MON_SV_SubSection.MSV_MAX_DTORQ.SubsectionNumber, 1 << Axis.AxisNumber);
-return returnValue;
+return Axis.Host.ReadParameterShort(Section, ParameterTables.MON_SV_SubSection.MSV_MAX_DTORQ.SubsectionNumber, 1 << Axis.AxisNumber);
 }
 }
 
@@ -197,8 +187,7 @@ public short LoadInertiaRatio
 {
 get
 {
-short returnValue = Axis.Host.ReadParameterShort(Section, ParameterTables.MON_SV_SubSection.MSV_LOAD_INER.SubsectionNumber, 1 << Axis.AxisNumber);
-return returnValue;
+return Axis.Host.ReadParameterShort(Section, ParameterTables.MON_SV_SubSection.MSV_LOAD_INER.SubsectionNumber, 1 << Axis.AxisNumber);
 }
 }
 
@@ -209,8 +198,7 @@ public short AFLTFrequency
 {
 get
 {
-short returnValue = Axis.Host.ReadParameterShort(Section, ParameterTables.MON_SV_SubSection.MSV_AFLT_FREQ.SubsectionNumber, 1 << Axis.AxisNumber);
-return returnValue;
+return Axis.Host.ReadParameterShort(Section, ParameterTables.MON_SV_SubSection.MSV_AFLT_FREQ.SubsectionNumber, 1 << Axis.AxisNumber);
 }
 }
 
@@ -221,8 +209,7 @@ public short AFLTGain
 {
 get
 {
-short returnValue = Axis.Host.ReadParameterShort(Section, ParameterTables.MON_SV_SubSection.MSV_AFLT_GAIN.SubsectionNumber, 1 << Axis.AxisNumber);
-return returnValue;
+return Axis.Host.ReadParameterShort(Section, ParameterTables.MON_SV_SubSection.MSV_AFLT_GAIN.SubsectionNumber, 1 << Axis.AxisNumber);
 }
 }
 #endregion

@@ -197,11 +197,9 @@ namespace Melvirix.CNC {
 		/// </summary>
 		public byte DriveUnitDisplay {
 			get {
-				byte value = this.Host.ReadParameterByte(Section.MON_SP,
+				return this.Host.ReadParameterByte(Section.MON_SP,
 										ParameterTables.MON_SP_SubSection.AMP_DISP.SubsectionNumber,
 										1 << this.SpindleNumber);
-
-				return value;
 			}
 		}
 
@@ -210,10 +208,9 @@ namespace Melvirix.CNC {
 		/// </summary>
 		public int OperationTime {
 			get {
-				int value = this.Host.ReadParameterInt(Section.MON_SP,
+				return this.Host.ReadParameterInt(Section.MON_SP,
 										ParameterTables.MON_SP_SubSection.WORK_TIME.SubsectionNumber,
 										1 << this.SpindleNumber);
-				return value;
 			}
 		}
 	}

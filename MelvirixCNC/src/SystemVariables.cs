@@ -38,24 +38,22 @@ namespace Melvirix.CNC {
 		/// <remarks>Can not be used as a macro variable.</remarks>
 		public double this[int index] {
 			get {
-				if (index < 100 | index > 199) {
+				if (index < 100 || index > 199) {
 					throw new System.ArgumentOutOfRangeException("index must be between 100 and 199");
 				}
 
 				try {
-					double value = this.Host.ReadParameterDouble(Section.CMNVAR_SYS,
+					return this.Host.ReadParameterDouble(Section.CMNVAR_SYS,
 						700 + index,
 						0,
 						1);
-
-					return value;
 				}
 				catch (Melvirix.CNC.BadSubsectionException) {
 					throw new System.Exception("Cannot read requested index.  Check your machine configuration.");
 				}
 			}
 			set {
-				if (index < 100 | index > 199) {
+				if (index < 100 || index > 199) {
 					throw new System.ArgumentOutOfRangeException("index must be between 100 and 199");
 				}
 

@@ -113,8 +113,7 @@ namespace Melvirix.CNC
         {
             get
             {
-                var time = Host.ReadParameterInt(Section.RUNTIME, RUNTIME_SubSection.PROCESS_TIME.SubsectionNumber);
-                return time;
+                return Host.ReadParameterInt(Section.RUNTIME, RUNTIME_SubSection.PROCESS_TIME.SubsectionNumber);
             }
         }
 

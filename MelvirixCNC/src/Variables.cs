@@ -63,8 +63,7 @@ if (index < m_min || index > m_max)
 {
 throw new ArgumentOutOfRangeException(string.Format("index must be between {0} and {1}", m_min, m_max));
 }
-double returnValue = Host.ReadParameterDouble(m_section, m_offset + index, 0, m_system);
-return returnValue;
+return Host.ReadParameterDouble(m_section, m_offset + index, 0, m_system);
 }
 set
 {
