@@ -90,7 +90,7 @@ namespace NCSuite.Presenters
             {
                 try
                 {
-                    string[] drives = NCMachine.GetDriveList();
+                    NCMachine.GetDriveList();
                 } catch
                 {
                     return false;

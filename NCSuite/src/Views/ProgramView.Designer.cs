@@ -41,7 +41,7 @@ namespace NCSuite.Views
             this.txtWriteFileName = new System.Windows.Forms.TextBox();
             this.label4 = new System.Windows.Forms.Label();
             this.writeProgram = new System.Windows.Forms.Button();
-            this.button1 = new System.Windows.Forms.Button();
+            this.pulseSwitch = new System.Windows.Forms.Button();
             this.groupBox1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -167,21 +167,21 @@ namespace NCSuite.Views
             this.writeProgram.UseVisualStyleBackColor = true;
             this.writeProgram.Click += new System.EventHandler(this.writeProgram_Click);
             // 
-            // button1
+            // pulseSwitch
             // 
-            this.button1.Location = new System.Drawing.Point(2, 385);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(150, 33);
-            this.button1.TabIndex = 10;
-            this.button1.Text = "Pulse PLC Switch 4";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.pulseSwitch.Location = new System.Drawing.Point(2, 385);
+            this.pulseSwitch.Name = "pulseSwitch";
+            this.pulseSwitch.Size = new System.Drawing.Size(150, 33);
+            this.pulseSwitch.TabIndex = 10;
+            this.pulseSwitch.Text = "Pulse PLC Switch 4";
+            this.pulseSwitch.UseVisualStyleBackColor = true;
+            this.pulseSwitch.Click += new System.EventHandler(this.pulseSwitch_Click);
             // 
             // ProgramView
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.pulseSwitch);
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.loadProgram);
             this.Controls.Add(this.label3);
@@ -214,6 +214,6 @@ namespace NCSuite.Views
         private System.Windows.Forms.TextBox txtWriteFileName;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.Button writeProgram;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button pulseSwitch;
     }
 }

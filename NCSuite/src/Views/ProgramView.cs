@@ -40,7 +40,6 @@ namespace NCSuite.Views
             cmbProgram.Items.Clear();
 
             IEnumerator<Melvirix.CNC.ProgramInfo> e = nc.Programs.All.GetEnumerator();
-            int index = 0;
             while (e.MoveNext())
             {
                 // Enumeration stops at the first null entry, so any programs after it are not
@@ -48,7 +47,6 @@ namespace NCSuite.Views
                 if (e.Current == null)
                     break;
                 cmbProgram.Items.Add(e.Current.Name);
-                index++;
             }
 
 
@@ -63,8 +61,8 @@ namespace NCSuite.Views
             if (cmbProgram.SelectedIndex < 0)
                 return;
             Melvirix.CNC.NCMachine nc = m_presenter.GetMachine();
-            string varPath = cmbProgram.Items[cmbProgram.SelectedIndex].ToString();
-            nc.Programs.Load(varPath);
+            string programName = cmbProgram.Items[cmbProgram.SelectedIndex].ToString();
+            nc.Programs.Load(programName);
             // The text that is read comes from the loaded program's main program, joined from its
             // path and name, not from the combo box entry itself.
             string text = Melvirix.CNC.NCFile.ReadAllText(nc, nc.Programs.Current.Path + nc.Programs.Current.Main.Program);
@@ -93,7 +91,7 @@ namespace NCSuite.Views
             System.Windows.Forms.MessageBox.Show("Write Complete");
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void pulseSwitch_Click(object sender, EventArgs e)
         {
             Melvirix.CNC.NCMachine nc = m_presenter.GetMachine();
             nc.IO.PLC.Switches[4] = true;
