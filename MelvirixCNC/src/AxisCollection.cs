@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using Melvirix.CNC.ParameterTables;
-using Melvirix.CNC;
 
 namespace Melvirix.CNC
 {

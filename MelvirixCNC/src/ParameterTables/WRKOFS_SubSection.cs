@@ -1,8 +1,3 @@
-#region using
-
-
-#endregion using
-
 namespace Melvirix.CNC.ParameterTables
 {
     public class WRKOFS_SubSection
